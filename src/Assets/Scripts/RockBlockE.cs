@@ -1,0 +1,31 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class RockBlockE : MonoBehaviour {
+	public int Break;
+	public GameObject dust;
+
+	
+	public RockBlockE(){
+		Break = 5;
+	}
+	
+	public virtual void  Update (){
+		
+		if(Input.GetKeyDown("e"))
+			Break = Break - 1;
+
+		if(Break <= 0){
+			GameObject dust2 = Instantiate(dust, transform.position, transform.rotation) as GameObject;
+			Object.Destroy(gameObject);
+			
+			
+		}
+		
+		
+	}
+
+
+	public virtual void Main (){}
+}

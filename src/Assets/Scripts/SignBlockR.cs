@@ -1,0 +1,26 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class SignBlockR : MonoBehaviour {
+	public int Break;
+	
+	
+	public SignBlockR(){
+		Break = 5;
+	}
+	
+	public virtual void  Update (){
+		
+		if(Input.GetKeyDown("r"))
+			Break = Break - 1;
+		
+		
+		if(Break <= 0){
+			Object.Destroy(gameObject);}
+		
+	}
+	
+	
+	public virtual void Main (){}
+}

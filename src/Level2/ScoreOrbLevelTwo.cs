@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+using UnityScript.Lang;
+
+[Serializable()]
+public class Level2 : MonoBehaviour
+{
+	public virtual void Update()
+	{
+	}
+
+	
+	public virtual void OnTriggerEnter( Collider col )
+	{
+		if ( (ScoreOrbsWorking)col.GetComponent( typeof( ScoreOrbsWorking ) ) != null )
+		{
+			ScoreOrbsWorking ScoreOrbsWorking = (ScoreOrbsWorking)col.GetComponent( typeof( ScoreOrbsWorking ) );
+			ScoreOrbsWorking.on();
+		}
+	}
+	
+	
+	public virtual void Main()
+	{
+	}
+	
+}

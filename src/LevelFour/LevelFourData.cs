@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+using UnityScript.Lang;
+
+[Serializable()]
+public class LevelFourData : MonoBehaviour
+{
+	public int win = 0;
+	public int lose = 0;
+	public int GoTo;
+
+	
+	public virtual void Update()
+	{
+		if (win == 6)
+		{
+			Application.LoadLevel(GoTo + 1);
+		}
+		else if (lose == 1)
+		{
+			win = -20;
+			Application.LoadLevel(GoTo);
+		}
+	}
+	
+	
+	public virtual void Main()
+	{
+	}
+	
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class Orbs1 : MonoBehaviour {
+	public int side;
+
+	public Orbs1(){}
+	
+	public virtual void  Update (){
+
+	}
+
+	public virtual void  OnTriggerEnter (Collider col){
+		
+		EndLine1 a =  (EndLine1) col.GetComponent(typeof(EndLine1));
+		if (side == 1){
+			a.rightHit();
+		}else if(side == 0){
+			a.leftHit();
+		}
+	}
+
+	public virtual void Main (){}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public class PositiveOrb : MonoBehaviour
+{
+	public UnityEngine.Transform pos;
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void Reposition()
+	{
+		transform.position=pos.transform.position;
+	}
+	public virtual void Main()
+	{
+	}
+}

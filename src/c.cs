@@ -1,0 +1,13 @@
+using UnityEngine;
+[System.Serializable]
+public class c : MonoBehaviour 
+{
+    public int GoTo;
+    public virtual void Update()
+    {
+        if(Input.GetKeyDown("s"))Application.LoadLevel(GoTo);    
+    }
+	public virtual void Main()
+	{
+	}
+}
