@@ -27,5 +27,9 @@ public class RockBlockE : MonoBehaviour {
 	}
 
 
+	public virtual void  BREAK (){
+		Break = Break - 1;
+	}
+
 	public virtual void Main (){}
 }

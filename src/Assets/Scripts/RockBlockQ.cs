@@ -27,5 +27,9 @@ public class RockBlockQ : MonoBehaviour {
 	}
 	
 	
+	public virtual void  BREAK (){
+		Break = Break - 1;
+	}
+
 	public virtual void Main (){}
 }

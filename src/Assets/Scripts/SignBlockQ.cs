@@ -22,5 +22,9 @@ public class SignBlockQ : MonoBehaviour {
 	}
 	
 	
+	public virtual void  BREAK (){
+		Break = Break - 1;
+	}
+
 	public virtual void Main (){}
 }
