@@ -69,6 +69,11 @@ namespace UnityEngine
 			return components.Find(type.IsInstanceOfType);
 		}
 
+		public Component[] GetComponents(Type type)
+		{
+			return components.FindAll(type.IsInstanceOfType).ToArray();
+		}
+
 		public static GameObject Find(string name)
 		{
 			return Engine.Objects.Find(o => o.name == name);
