@@ -196,4 +196,15 @@ public class GameTests
 	{
 		Assert.Single(Lines(Play(11, "", "show"), "Start"), line => line.Contains(", -1.00)"));
 	}
+
+	[Fact]
+	public void SwitchBoardQButtonOpensAndClosesTheGate()
+	{
+		string output = Play(9, "click 60 380", "wait 110", "show", "wait 20", "show", "click 60 380", "wait 110", "show");
+		string[] gate = Lines(output, "Qgate");
+		Assert.InRange(X(gate[0]), -1.02f, -0.98f);
+		Assert.InRange(X(gate[1]), -1.02f, -0.98f);
+		Assert.InRange(X(gate[2]), 0f, 0.02f);
+		Assert.DoesNotContain("error", output);
+	}
 }
