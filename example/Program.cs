@@ -129,6 +129,10 @@ public static class Program
 		Endlevel2 end = new GameObject("EndOrb").AddComponent<Endlevel2>();
 		end.core = score;
 		end.GoTo = 4;
+		ScoreOrbBroken broken = new GameObject("BrokenOrb").AddComponent<ScoreOrbBroken>();
+		broken.des = broken.gameObject;
+		broken.NextOrb = broken.gameObject;
+		broken.pos = start.transform;
 	}
 
 	static void LevelThree()

@@ -207,4 +207,14 @@ public class GameTests
 		Assert.InRange(X(gate[2]), 0f, 0.02f);
 		Assert.DoesNotContain("error", output);
 	}
+
+	[Fact]
+	public void BrokenOrbAtTheScoreLineComesBackAsOneCopyAtStart()
+	{
+		string output = Play(3, "hit BrokenOrb ScoreLine", "show", "hit BrokenOrb(Clone) ScoreLine", "show");
+		string[] orbs = Lines(output, "BrokenOrb");
+		Assert.Equal(2, orbs.Length);
+		Assert.StartsWith("BrokenOrb(Clone) (0.00, 5.00, 0.00)", orbs[0]);
+		Assert.Contains(" (0.00, 5.00, 0.00)", orbs[1]);
+	}
 }

@@ -18,6 +18,11 @@ public class Level2 : MonoBehaviour
 			ScoreOrbsWorking ScoreOrbsWorking = (ScoreOrbsWorking)col.GetComponent( typeof( ScoreOrbsWorking ) );
 			ScoreOrbsWorking.on();
 		}
+		if ( (ScoreOrbBroken)col.GetComponent( typeof( ScoreOrbBroken ) ) != null )
+		{
+			ScoreOrbBroken ScoreOrbBroken = (ScoreOrbBroken)col.GetComponent( typeof( ScoreOrbBroken ) );
+			ScoreOrbBroken.on();
+		}
 	}
 	
 	
