@@ -50,9 +50,17 @@ namespace UnityEngine
 				Touch(contact[1], contact[0]);
 			}
 			contacts.Clear();
-			foreach (string method in new[] { "Update", "LateUpdate", "OnGUI" })
+			foreach (string method in new[] { "Update", "LateUpdate" })
 				foreach (GameObject live in Objects.ToArray())
 					live.components.ForEach(c => Call(c, method));
+			// As Unity does, OnGUI runs once for each GUI event: a Layout before each, the click's, then the Repaint.
+			EventType[] events = click.HasValue ? new[] { EventType.Layout, EventType.MouseUp, EventType.Layout, EventType.Repaint } : new[] { EventType.Layout, EventType.Repaint };
+			foreach (EventType type in events)
+			{
+				Event.current = new Event { type = type };
+				foreach (GameObject live in Objects.ToArray())
+					live.components.ForEach(c => Call(c, "OnGUI"));
+			}
 		}
 
 		static void Touch(GameObject obj, GameObject other)
@@ -97,20 +105,31 @@ namespace UnityEngine
 	{
 		public static GUISkin skin;
 
+		// Drawn in the Repaint event.
 		public static void Label(Rect position, string text)
 		{
-			Engine.Labels.Add(text);
+			if (Event.current.type == EventType.Repaint)
+				Engine.Labels.Add(text);
 		}
 
+		// True only in the event of the click.
 		public static bool Button(Rect position, Texture image)
 		{
-			return Engine.click.HasValue && position.Contains(Engine.click.Value);
+			return Event.current.type == EventType.MouseUp && position.Contains(Engine.click.Value);
 		}
 
 		public static bool Button(Rect position, string text)
 		{
-			return Engine.click.HasValue && position.Contains(Engine.click.Value);
+			return Event.current.type == EventType.MouseUp && position.Contains(Engine.click.Value);
 		}
+	}
+
+	public enum EventType { MouseUp, Repaint, Layout }
+
+	public class Event
+	{
+		public static Event current;
+		public EventType type;
 	}
 
 	public static class Screen

@@ -9,10 +9,18 @@ namespace UnityEngine
 	public class Object
 	{
 		public string name;
+		internal bool destroyed;
 
 		public static void Destroy(Object obj)
 		{
+			obj.destroyed = true;
 			Engine.Objects.Remove(obj as GameObject);
+		}
+
+		// As in Unity, an object is false once it is destroyed.
+		public static implicit operator bool(Object exists)
+		{
+			return exists != null && !exists.destroyed;
 		}
 
 		// A copy named NAME(Clone); fields that pointed at the original or its components point at the copy's.
@@ -66,6 +74,8 @@ namespace UnityEngine
 
 		public Component GetComponent(Type type)
 		{
+			if (destroyed)
+				throw new MissingReferenceException("The object of type 'GameObject' has been destroyed but you are still trying to access it.");
 			return components.Find(type.IsInstanceOfType);
 		}
 
@@ -114,4 +124,9 @@ namespace UnityEngine
 	public class MonoBehaviour : Component { }
 
 	public class Collider : Component { }
+
+	public class MissingReferenceException : Exception
+	{
+		public MissingReferenceException(string message) : base(message) { }
+	}
 }
