@@ -148,6 +148,18 @@ public class GameTests
 		Assert.Single(Lines(five, "Dust(Clone)"));
 	}
 
+	// A key press breaks a rock twice, once in its own Update and once through the controller, whose OnGUI runs for each GUI event;
+	// the controls go on working once the rocks are gone.
+	[Fact]
+	public void LevelFourQKeyBreaksTheQRockAtTheThirdPressAndTheControlsStillWork()
+	{
+		string output = Play(7, "q", "", "q", "", "show", "q", "", "show", "w", "wait 110", "show");
+		Assert.Equal(6, Lines(output, "Qrock").Length);
+		Assert.Equal(2, Lines(output, "Dust(Clone)").Length);
+		Assert.All(Lines(output, "Wblock").TakeLast(10), line => Assert.InRange(X(line), -1.02f, -0.98f));
+		Assert.DoesNotContain("error", output);
+	}
+
 	[Fact]
 	public void LevelFiveEndsCountTheirOrbsAndSendThemBack()
 	{

@@ -104,14 +104,14 @@ public class ButtonControllerLevelFour : MonoBehaviour
 		MoveBlocksQ1 Q6MoveScript = (MoveBlocksQ1)Qblock6.GetComponent( typeof( MoveBlocksQ1 ) );
 		MoveBlocksQ1 Q7MoveScript = (MoveBlocksQ1)Qblock7.GetComponent( typeof( MoveBlocksQ1 ) );
 		MoveBlocksQ1 Q8MoveScript = (MoveBlocksQ1)Qblock8.GetComponent( typeof( MoveBlocksQ1 ) );
-		RockBlockQ ScriptQ1 = (RockBlockQ)Qrock1.GetComponent( typeof( RockBlockQ ) );
-		SignBlockQ ScriptQ2 = (SignBlockQ)Qrock2.GetComponent( typeof( SignBlockQ ) );
-		SignBlockQ ScriptQ3 = (SignBlockQ)Qrock3.GetComponent( typeof( SignBlockQ ) );
-		SignBlockQ ScriptQ4 = (SignBlockQ)Qrock4.GetComponent( typeof( SignBlockQ ) );
-		SignBlockQ ScriptQ5 = (SignBlockQ)Qrock5.GetComponent( typeof( SignBlockQ ) );
-		SignBlockQ ScriptQ6 = (SignBlockQ)Qrock6.GetComponent( typeof( SignBlockQ ) );
+		RockBlockQ ScriptQ1 = Qrock1 ? (RockBlockQ)Qrock1.GetComponent( typeof( RockBlockQ ) ) : null;
+		SignBlockQ ScriptQ2 = Qrock2 ? (SignBlockQ)Qrock2.GetComponent( typeof( SignBlockQ ) ) : null;
+		SignBlockQ ScriptQ3 = Qrock3 ? (SignBlockQ)Qrock3.GetComponent( typeof( SignBlockQ ) ) : null;
+		SignBlockQ ScriptQ4 = Qrock4 ? (SignBlockQ)Qrock4.GetComponent( typeof( SignBlockQ ) ) : null;
+		SignBlockQ ScriptQ5 = Qrock5 ? (SignBlockQ)Qrock5.GetComponent( typeof( SignBlockQ ) ) : null;
+		SignBlockQ ScriptQ6 = Qrock6 ? (SignBlockQ)Qrock6.GetComponent( typeof( SignBlockQ ) ) : null;
 		
-		if (Input.GetKeyDown( "q" ) || GUI.Button( new Rect( (float)Screen.width * QbuttonPos.x, (float)Screen.height * QbuttonPos.y, (float)((double)Screen.width * ButtonSizeX), (float)((double)Screen.height * ButtonSizeY) ), QText ))
+		if ((Input.GetKeyDown( "q" ) && Event.current.type == EventType.Repaint) || GUI.Button( new Rect( (float)Screen.width * QbuttonPos.x, (float)Screen.height * QbuttonPos.y, (float)((double)Screen.width * ButtonSizeX), (float)((double)Screen.height * ButtonSizeY) ), QText ))
 		{
 			Q1MoveScript.Toggle();
 			Q2MoveScript.Toggle();
@@ -121,12 +121,12 @@ public class ButtonControllerLevelFour : MonoBehaviour
 			Q6MoveScript.Toggle();
 			Q7MoveScript.Toggle();
 			Q8MoveScript.Toggle();
-			ScriptQ1.BREAK();
-			ScriptQ2.BREAK();
-			ScriptQ3.BREAK();
-			ScriptQ4.BREAK();
-			ScriptQ5.BREAK();
-			ScriptQ6.BREAK();
+			if (ScriptQ1) ScriptQ1.BREAK();
+			if (ScriptQ2) ScriptQ2.BREAK();
+			if (ScriptQ3) ScriptQ3.BREAK();
+			if (ScriptQ4) ScriptQ4.BREAK();
+			if (ScriptQ5) ScriptQ5.BREAK();
+			if (ScriptQ6) ScriptQ6.BREAK();
 		}
 		
 		MoveBlocksW1 W1MoveScript = (MoveBlocksW1)Wblock1.GetComponent( typeof( MoveBlocksW1 ) );
@@ -139,14 +139,14 @@ public class ButtonControllerLevelFour : MonoBehaviour
 		MoveBlocksW1 W8MoveScript = (MoveBlocksW1)Wblock8.GetComponent( typeof( MoveBlocksW1 ) );
 		MoveBlocksW1 W9MoveScript = (MoveBlocksW1)Wblock9.GetComponent( typeof( MoveBlocksW1 ) );
 		MoveBlocksW1 W10MoveScript = (MoveBlocksW1)Wblock10.GetComponent( typeof( MoveBlocksW1 ) );
-		RockBlockW ScriptW1 = (RockBlockW)Wrock1.GetComponent( typeof( RockBlockW ) );
-		SignBlockW ScriptW2 = (SignBlockW)Wrock2.GetComponent( typeof( SignBlockW ) );
-		SignBlockW ScriptW3 = (SignBlockW)Wrock3.GetComponent( typeof( SignBlockW ) );
-		SignBlockW ScriptW4 = (SignBlockW)Wrock4.GetComponent( typeof( SignBlockW ) );
-		SignBlockW ScriptW5 = (SignBlockW)Wrock5.GetComponent( typeof( SignBlockW ) );
-		SignBlockW ScriptW6 = (SignBlockW)Wrock6.GetComponent( typeof( SignBlockW ) );
+		RockBlockW ScriptW1 = Wrock1 ? (RockBlockW)Wrock1.GetComponent( typeof( RockBlockW ) ) : null;
+		SignBlockW ScriptW2 = Wrock2 ? (SignBlockW)Wrock2.GetComponent( typeof( SignBlockW ) ) : null;
+		SignBlockW ScriptW3 = Wrock3 ? (SignBlockW)Wrock3.GetComponent( typeof( SignBlockW ) ) : null;
+		SignBlockW ScriptW4 = Wrock4 ? (SignBlockW)Wrock4.GetComponent( typeof( SignBlockW ) ) : null;
+		SignBlockW ScriptW5 = Wrock5 ? (SignBlockW)Wrock5.GetComponent( typeof( SignBlockW ) ) : null;
+		SignBlockW ScriptW6 = Wrock6 ? (SignBlockW)Wrock6.GetComponent( typeof( SignBlockW ) ) : null;
 		
-		if (Input.GetKeyDown( "w" ) || GUI.Button( new Rect( (float)Screen.width * WbuttonPos.x, (float)Screen.height * WbuttonPos.y, (float)((double)Screen.width * ButtonSizeX), (float)((double)Screen.height * ButtonSizeY) ), WText ))
+		if ((Input.GetKeyDown( "w" ) && Event.current.type == EventType.Repaint) || GUI.Button( new Rect( (float)Screen.width * WbuttonPos.x, (float)Screen.height * WbuttonPos.y, (float)((double)Screen.width * ButtonSizeX), (float)((double)Screen.height * ButtonSizeY) ), WText ))
 		{
 			W1MoveScript.Toggle();
 			W2MoveScript.Toggle();
@@ -158,12 +158,12 @@ public class ButtonControllerLevelFour : MonoBehaviour
 			W8MoveScript.Toggle();
 			W9MoveScript.Toggle();
 			W10MoveScript.Toggle();
-			ScriptW1.BREAK();
-			ScriptW2.BREAK();
-			ScriptW3.BREAK();
-			ScriptW4.BREAK();
-			ScriptW5.BREAK();
-			ScriptW6.BREAK();
+			if (ScriptW1) ScriptW1.BREAK();
+			if (ScriptW2) ScriptW2.BREAK();
+			if (ScriptW3) ScriptW3.BREAK();
+			if (ScriptW4) ScriptW4.BREAK();
+			if (ScriptW5) ScriptW5.BREAK();
+			if (ScriptW6) ScriptW6.BREAK();
 		}
 		
 		MoveBlocksE1 E1MoveScript = (MoveBlocksE1)Eblock1.GetComponent( typeof( MoveBlocksE1 ) );
@@ -174,14 +174,14 @@ public class ButtonControllerLevelFour : MonoBehaviour
 		MoveBlocksE1 E6MoveScript = (MoveBlocksE1)Eblock6.GetComponent( typeof( MoveBlocksE1 ) );
 		MoveBlocksE1 E7MoveScript = (MoveBlocksE1)Eblock7.GetComponent( typeof( MoveBlocksE1 ) );
 		MoveBlocksE1 E8MoveScript = (MoveBlocksE1)Eblock8.GetComponent( typeof( MoveBlocksE1 ) );
-		RockBlockE ScriptE1 = (RockBlockE)Erock1.GetComponent( typeof( RockBlockE ) );
-		SignBlockE ScriptE2 = (SignBlockE)Erock2.GetComponent( typeof( SignBlockE ) );
-		SignBlockE ScriptE3 = (SignBlockE)Erock3.GetComponent( typeof( SignBlockE ) );
-		SignBlockE ScriptE4 = (SignBlockE)Erock4.GetComponent( typeof( SignBlockE ) );
-		SignBlockE ScriptE5 = (SignBlockE)Erock5.GetComponent( typeof( SignBlockE ) );
-		SignBlockE ScriptE6 = (SignBlockE)Erock6.GetComponent( typeof( SignBlockE ) );
+		RockBlockE ScriptE1 = Erock1 ? (RockBlockE)Erock1.GetComponent( typeof( RockBlockE ) ) : null;
+		SignBlockE ScriptE2 = Erock2 ? (SignBlockE)Erock2.GetComponent( typeof( SignBlockE ) ) : null;
+		SignBlockE ScriptE3 = Erock3 ? (SignBlockE)Erock3.GetComponent( typeof( SignBlockE ) ) : null;
+		SignBlockE ScriptE4 = Erock4 ? (SignBlockE)Erock4.GetComponent( typeof( SignBlockE ) ) : null;
+		SignBlockE ScriptE5 = Erock5 ? (SignBlockE)Erock5.GetComponent( typeof( SignBlockE ) ) : null;
+		SignBlockE ScriptE6 = Erock6 ? (SignBlockE)Erock6.GetComponent( typeof( SignBlockE ) ) : null;
 		
-		if (Input.GetKeyDown( "e" ) || GUI.Button( new Rect( (float)Screen.width * EbuttonPos.x, (float)Screen.height * EbuttonPos.y, (float)((double)Screen.width * ButtonSizeX), (float)((double)Screen.height * ButtonSizeY) ), EText ))
+		if ((Input.GetKeyDown( "e" ) && Event.current.type == EventType.Repaint) || GUI.Button( new Rect( (float)Screen.width * EbuttonPos.x, (float)Screen.height * EbuttonPos.y, (float)((double)Screen.width * ButtonSizeX), (float)((double)Screen.height * ButtonSizeY) ), EText ))
 		{
 			E1MoveScript.Toggle();
 			E2MoveScript.Toggle();
@@ -191,12 +191,12 @@ public class ButtonControllerLevelFour : MonoBehaviour
 			E6MoveScript.Toggle();
 			E7MoveScript.Toggle();
 			E8MoveScript.Toggle();
-			ScriptE1.BREAK();
-			ScriptE2.BREAK();
-			ScriptE3.BREAK();
-			ScriptE4.BREAK();
-			ScriptE5.BREAK();
-			ScriptE6.BREAK();
+			if (ScriptE1) ScriptE1.BREAK();
+			if (ScriptE2) ScriptE2.BREAK();
+			if (ScriptE3) ScriptE3.BREAK();
+			if (ScriptE4) ScriptE4.BREAK();
+			if (ScriptE5) ScriptE5.BREAK();
+			if (ScriptE6) ScriptE6.BREAK();
 		}
 		
 		MoveBlocksR1 R1MoveScript = (MoveBlocksR1)Rblock1.GetComponent( typeof( MoveBlocksR1 ) );
@@ -209,14 +209,14 @@ public class ButtonControllerLevelFour : MonoBehaviour
 		MoveBlocksR1 R8MoveScript = (MoveBlocksR1)Rblock8.GetComponent( typeof( MoveBlocksR1 ) );
 		MoveBlocksR1 R9MoveScript = (MoveBlocksR1)Rblock9.GetComponent( typeof( MoveBlocksR1 ) );
 		MoveBlocksR1 R10MoveScript = (MoveBlocksR1)Rblock10.GetComponent( typeof( MoveBlocksR1 ) );
-		RockBlockR ScriptR1 = (RockBlockR)Rrock1.GetComponent( typeof( RockBlockR ) );
-		SignBlockR ScriptR2 = (SignBlockR)Rrock2.GetComponent( typeof( SignBlockR ) );
-		SignBlockR ScriptR3 = (SignBlockR)Rrock3.GetComponent( typeof( SignBlockR ) );
-		SignBlockR ScriptR4 = (SignBlockR)Rrock4.GetComponent( typeof( SignBlockR ) );
-		SignBlockR ScriptR5 = (SignBlockR)Rrock5.GetComponent( typeof( SignBlockR ) );
-		SignBlockR ScriptR6 = (SignBlockR)Rrock6.GetComponent( typeof( SignBlockR ) );
+		RockBlockR ScriptR1 = Rrock1 ? (RockBlockR)Rrock1.GetComponent( typeof( RockBlockR ) ) : null;
+		SignBlockR ScriptR2 = Rrock2 ? (SignBlockR)Rrock2.GetComponent( typeof( SignBlockR ) ) : null;
+		SignBlockR ScriptR3 = Rrock3 ? (SignBlockR)Rrock3.GetComponent( typeof( SignBlockR ) ) : null;
+		SignBlockR ScriptR4 = Rrock4 ? (SignBlockR)Rrock4.GetComponent( typeof( SignBlockR ) ) : null;
+		SignBlockR ScriptR5 = Rrock5 ? (SignBlockR)Rrock5.GetComponent( typeof( SignBlockR ) ) : null;
+		SignBlockR ScriptR6 = Rrock6 ? (SignBlockR)Rrock6.GetComponent( typeof( SignBlockR ) ) : null;
 		
-		if (Input.GetKeyDown( "r" ) || GUI.Button( new Rect( (float)Screen.width * RbuttonPos.x, (float)Screen.height * RbuttonPos.y, (float)((double)Screen.width * ButtonSizeX), (float)((double)Screen.height * ButtonSizeY) ), RText ))
+		if ((Input.GetKeyDown( "r" ) && Event.current.type == EventType.Repaint) || GUI.Button( new Rect( (float)Screen.width * RbuttonPos.x, (float)Screen.height * RbuttonPos.y, (float)((double)Screen.width * ButtonSizeX), (float)((double)Screen.height * ButtonSizeY) ), RText ))
 		{
 			R1MoveScript.Toggle();
 			R2MoveScript.Toggle();
@@ -228,12 +228,12 @@ public class ButtonControllerLevelFour : MonoBehaviour
 			R8MoveScript.Toggle();
 			R9MoveScript.Toggle();
 			R10MoveScript.Toggle();
-			ScriptR1.BREAK();
-			ScriptR2.BREAK();
-			ScriptR3.BREAK();
-			ScriptR4.BREAK();
-			ScriptR5.BREAK();
-			ScriptR6.BREAK();
+			if (ScriptR1) ScriptR1.BREAK();
+			if (ScriptR2) ScriptR2.BREAK();
+			if (ScriptR3) ScriptR3.BREAK();
+			if (ScriptR4) ScriptR4.BREAK();
+			if (ScriptR5) ScriptR5.BREAK();
+			if (ScriptR6) ScriptR6.BREAK();
 		}
 	}
 
