@@ -14,7 +14,7 @@ public static class Program
 	// The build order.
 	static readonly Action[] Scenes =
 	{
-		() => new GameObject("c").AddComponent<c>().GoTo = 1,
+		() => new GameObject("TitleScreen").AddComponent<TitleScreen>().GoTo = 1,
 		LevelOne,
 		() => new GameObject("Between").AddComponent<Between>().GoTo = 3,
 		LevelTwo,
@@ -27,7 +27,7 @@ public static class Program
 		() => new GameObject("GameOver").AddComponent<GameOver>().GoTo = 9,
 		LevelSix,
 		() => new GameObject("GameOver").AddComponent<GameOver>().GoTo = 11,
-		() => new GameObject("b").AddComponent<b>().GoTo = 0,
+		() => new GameObject("EndScreen").AddComponent<EndScreen>().GoTo = 0,
 	};
 
 	public static void Main(string[] args)
@@ -116,7 +116,7 @@ public static class Program
 		Blocks<MoveBlocksR1>(controller, "Rblock", 5);
 		GameObject score = new GameObject("Score");
 		score.AddComponent<Score1>();
-		new GameObject("ScoreLine").AddComponent<Level2>();
+		new GameObject("ScoreLine").AddComponent<ScoreOrbLevelTwo>();
 		GameObject start = StartPoint("Start");
 		foreach (string name in new[] { "Orb1", "Orb2" })
 		{

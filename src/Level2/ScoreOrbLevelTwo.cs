@@ -4,7 +4,7 @@ using Boo.Lang;
 using UnityScript.Lang;
 
 [Serializable()]
-public class Level2 : MonoBehaviour
+public class ScoreOrbLevelTwo : MonoBehaviour
 {
 	public virtual void Update()
 	{

@@ -1,6 +1,6 @@
 using UnityEngine;
 [System.Serializable]
-[ExecuteInEditMode]public class b : MonoBehaviour
+[ExecuteInEditMode]public class EndScreen : MonoBehaviour
 {
     public GUISkin guiSkin ;
      public int GoTo;

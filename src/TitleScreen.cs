@@ -1,6 +1,6 @@
 using UnityEngine;
 [System.Serializable]
-public class c : MonoBehaviour 
+public class TitleScreen : MonoBehaviour 
 {
     public int GoTo;
     public virtual void Update()
