@@ -13,7 +13,7 @@ public class Score1 : MonoBehaviour
 	
 	public Score1()
 	{
-		textPos = new Vector2( (float)0.4, (float)0.1 );
+		textPos = new Vector2( 0.4f, 0.1f );
 	}
 	
 	public virtual void Update()
@@ -30,7 +30,7 @@ public class Score1 : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = guiSkin;
-		GUI.Label( new Rect( (float)Screen.width * textPos.x - 75, (float)Screen.height * textPos.y - 25, (float)150, (float)50 ), "Score = " + Score );
+		GUI.Label( new Rect( Screen.width * textPos.x - 75, Screen.height * textPos.y - 25, 150, 50 ), "Score = " + Score );
 	}
 	
 	

@@ -80,12 +80,12 @@ public class ButtonControllerLevelFour : MonoBehaviour
 	
 	public ButtonControllerLevelFour()
 	{
-		QbuttonPos = new Vector2( (float)0.06, (float)0.595 );
-		WbuttonPos = new Vector2( (float)0.06, (float)0.76 );
-		EbuttonPos = new Vector2( (float)0.171, (float)0.76 );
-		RbuttonPos = new Vector2( (float)0.171, (float)0.76 );
-		ButtonSizeX = 0.100000001490116;
-		ButtonSizeY = 0.100000001490116;
+		QbuttonPos = new Vector2( 0.06f, 0.595f );
+		WbuttonPos = new Vector2( 0.06f, 0.76f );
+		EbuttonPos = new Vector2( 0.171f, 0.76f );
+		RbuttonPos = new Vector2( 0.171f, 0.76f );
+		ButtonSizeX = 0.1f;
+		ButtonSizeY = 0.1f;
 	}
 
 	
@@ -111,7 +111,7 @@ public class ButtonControllerLevelFour : MonoBehaviour
 		SignBlockQ ScriptQ5 = Qrock5 ? (SignBlockQ)Qrock5.GetComponent( typeof( SignBlockQ ) ) : null;
 		SignBlockQ ScriptQ6 = Qrock6 ? (SignBlockQ)Qrock6.GetComponent( typeof( SignBlockQ ) ) : null;
 		
-		if ((Input.GetKeyDown( "q" ) && Event.current.type == EventType.Repaint) || GUI.Button( new Rect( (float)Screen.width * QbuttonPos.x, (float)Screen.height * QbuttonPos.y, (float)((double)Screen.width * ButtonSizeX), (float)((double)Screen.height * ButtonSizeY) ), QText ))
+		if ((Input.GetKeyDown( "q" ) && Event.current.type == EventType.Repaint) || GUI.Button( new Rect( Screen.width * QbuttonPos.x, Screen.height * QbuttonPos.y, (float)(Screen.width * ButtonSizeX), (float)(Screen.height * ButtonSizeY) ), QText ))
 		{
 			Q1MoveScript.Toggle();
 			Q2MoveScript.Toggle();
@@ -146,7 +146,7 @@ public class ButtonControllerLevelFour : MonoBehaviour
 		SignBlockW ScriptW5 = Wrock5 ? (SignBlockW)Wrock5.GetComponent( typeof( SignBlockW ) ) : null;
 		SignBlockW ScriptW6 = Wrock6 ? (SignBlockW)Wrock6.GetComponent( typeof( SignBlockW ) ) : null;
 		
-		if ((Input.GetKeyDown( "w" ) && Event.current.type == EventType.Repaint) || GUI.Button( new Rect( (float)Screen.width * WbuttonPos.x, (float)Screen.height * WbuttonPos.y, (float)((double)Screen.width * ButtonSizeX), (float)((double)Screen.height * ButtonSizeY) ), WText ))
+		if ((Input.GetKeyDown( "w" ) && Event.current.type == EventType.Repaint) || GUI.Button( new Rect( Screen.width * WbuttonPos.x, Screen.height * WbuttonPos.y, (float)(Screen.width * ButtonSizeX), (float)(Screen.height * ButtonSizeY) ), WText ))
 		{
 			W1MoveScript.Toggle();
 			W2MoveScript.Toggle();
@@ -181,7 +181,7 @@ public class ButtonControllerLevelFour : MonoBehaviour
 		SignBlockE ScriptE5 = Erock5 ? (SignBlockE)Erock5.GetComponent( typeof( SignBlockE ) ) : null;
 		SignBlockE ScriptE6 = Erock6 ? (SignBlockE)Erock6.GetComponent( typeof( SignBlockE ) ) : null;
 		
-		if ((Input.GetKeyDown( "e" ) && Event.current.type == EventType.Repaint) || GUI.Button( new Rect( (float)Screen.width * EbuttonPos.x, (float)Screen.height * EbuttonPos.y, (float)((double)Screen.width * ButtonSizeX), (float)((double)Screen.height * ButtonSizeY) ), EText ))
+		if ((Input.GetKeyDown( "e" ) && Event.current.type == EventType.Repaint) || GUI.Button( new Rect( Screen.width * EbuttonPos.x, Screen.height * EbuttonPos.y, (float)(Screen.width * ButtonSizeX), (float)(Screen.height * ButtonSizeY) ), EText ))
 		{
 			E1MoveScript.Toggle();
 			E2MoveScript.Toggle();
@@ -216,7 +216,7 @@ public class ButtonControllerLevelFour : MonoBehaviour
 		SignBlockR ScriptR5 = Rrock5 ? (SignBlockR)Rrock5.GetComponent( typeof( SignBlockR ) ) : null;
 		SignBlockR ScriptR6 = Rrock6 ? (SignBlockR)Rrock6.GetComponent( typeof( SignBlockR ) ) : null;
 		
-		if ((Input.GetKeyDown( "r" ) && Event.current.type == EventType.Repaint) || GUI.Button( new Rect( (float)Screen.width * RbuttonPos.x, (float)Screen.height * RbuttonPos.y, (float)((double)Screen.width * ButtonSizeX), (float)((double)Screen.height * ButtonSizeY) ), RText ))
+		if ((Input.GetKeyDown( "r" ) && Event.current.type == EventType.Repaint) || GUI.Button( new Rect( Screen.width * RbuttonPos.x, Screen.height * RbuttonPos.y, (float)(Screen.width * ButtonSizeX), (float)(Screen.height * ButtonSizeY) ), RText ))
 		{
 			R1MoveScript.Toggle();
 			R2MoveScript.Toggle();

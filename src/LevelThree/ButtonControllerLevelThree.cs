@@ -44,12 +44,12 @@ public class ButtonControllerLevelThree : MonoBehaviour
 	
 	public ButtonControllerLevelThree()
 	{
-		QbuttonPos = new Vector2( (float)0.06, (float)0.595 );
-		WbuttonPos = new Vector2( (float)0.06, (float)0.76 );
-		EbuttonPos = new Vector2( (float)0.171, (float)0.76 );
-		RbuttonPos = new Vector2( (float)0.171, (float)0.76 );
-		ButtonSizeX = 0.100000001490116;
-		ButtonSizeY = 0.100000001490116;
+		QbuttonPos = new Vector2( 0.06f, 0.595f );
+		WbuttonPos = new Vector2( 0.06f, 0.76f );
+		EbuttonPos = new Vector2( 0.171f, 0.76f );
+		RbuttonPos = new Vector2( 0.171f, 0.76f );
+		ButtonSizeX = 0.1f;
+		ButtonSizeY = 0.1f;
 	}
 	
 	public virtual void Update()
@@ -65,7 +65,7 @@ public class ButtonControllerLevelThree : MonoBehaviour
 		MoveBlocksQ1 Q4MoveScript = (MoveBlocksQ1)Qblock4.GetComponent( typeof( MoveBlocksQ1 ) );
 		MoveBlocksQ1 Q5MoveScript = (MoveBlocksQ1)Qblock5.GetComponent( typeof( MoveBlocksQ1 ) );
 		
-		if (Input.GetKeyDown( "q" ) || GUI.Button( new Rect( (float)Screen.width * QbuttonPos.x, (float)Screen.height * QbuttonPos.y, (float)((double)Screen.width * ButtonSizeX), (float)((double)Screen.height * ButtonSizeY) ), QText ))
+		if (Input.GetKeyDown( "q" ) || GUI.Button( new Rect( Screen.width * QbuttonPos.x, Screen.height * QbuttonPos.y, (float)(Screen.width * ButtonSizeX), (float)(Screen.height * ButtonSizeY) ), QText ))
 		{
 			Q1MoveScript.Toggle();
 			Q2MoveScript.Toggle();
@@ -81,7 +81,7 @@ public class ButtonControllerLevelThree : MonoBehaviour
 		MoveBlocksW1 W5MoveScript = (MoveBlocksW1)Wblock5.GetComponent( typeof( MoveBlocksW1 ) );
 		MoveBlocksW1 W6MoveScript = (MoveBlocksW1)Wblock6.GetComponent( typeof( MoveBlocksW1 ) );
 		
-		if (Input.GetKeyDown( "w" ) || GUI.Button( new Rect( (float)Screen.width * WbuttonPos.x, (float)Screen.height * WbuttonPos.y, (float)((double)Screen.width * ButtonSizeX), (float)((double)Screen.height * ButtonSizeY) ), WText ))
+		if (Input.GetKeyDown( "w" ) || GUI.Button( new Rect( Screen.width * WbuttonPos.x, Screen.height * WbuttonPos.y, (float)(Screen.width * ButtonSizeX), (float)(Screen.height * ButtonSizeY) ), WText ))
 		{
 			W1MoveScript.Toggle();
 			W2MoveScript.Toggle();
@@ -99,7 +99,7 @@ public class ButtonControllerLevelThree : MonoBehaviour
 		MoveBlocksE1 E6MoveScript = (MoveBlocksE1)Eblock6.GetComponent( typeof( MoveBlocksE1 ) );
 		MoveBlocksE1 E7MoveScript = (MoveBlocksE1)Eblock7.GetComponent( typeof( MoveBlocksE1 ) );
 		
-		if (Input.GetKeyDown( "e" ) || GUI.Button( new Rect( (float)Screen.width * EbuttonPos.x, (float)Screen.height * EbuttonPos.y, (float)((double)Screen.width * ButtonSizeX), (float)((double)Screen.height * ButtonSizeY) ), EText ))
+		if (Input.GetKeyDown( "e" ) || GUI.Button( new Rect( Screen.width * EbuttonPos.x, Screen.height * EbuttonPos.y, (float)(Screen.width * ButtonSizeX), (float)(Screen.height * ButtonSizeY) ), EText ))
 		{
 			E1MoveScript.Toggle();
 			E2MoveScript.Toggle();
@@ -117,7 +117,7 @@ public class ButtonControllerLevelThree : MonoBehaviour
 		MoveBlocksR1 R5MoveScript = (MoveBlocksR1)Rblock5.GetComponent( typeof( MoveBlocksR1 ) );
 		MoveBlocksR1 R6MoveScript = (MoveBlocksR1)Rblock6.GetComponent( typeof( MoveBlocksR1 ) );
 		
-		if (Input.GetKeyDown( "r" ) || GUI.Button( new Rect( (float)Screen.width * RbuttonPos.x, (float)Screen.height * RbuttonPos.y, (float)((double)Screen.width * ButtonSizeX), (float)((double)Screen.height * ButtonSizeY) ), RText ))
+		if (Input.GetKeyDown( "r" ) || GUI.Button( new Rect( Screen.width * RbuttonPos.x, Screen.height * RbuttonPos.y, (float)(Screen.width * ButtonSizeX), (float)(Screen.height * ButtonSizeY) ), RText ))
 		{
 			R1MoveScript.Toggle();
 			R2MoveScript.Toggle();
