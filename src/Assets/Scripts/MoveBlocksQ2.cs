@@ -26,9 +26,9 @@ public class MoveBlocksQ2 : MonoBehaviour {
 		
 		stop = 0;
 		
-		SwitchBoard a = (SwitchBoard) Controller.GetComponent(typeof(SwitchBoard));
+		SwitchBoard switchBoard = (SwitchBoard) Controller.GetComponent(typeof(SwitchBoard));
 		
-		tog = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(UnityScript.Lang.UnityRuntimeServices.GetProperty(a, "QToggle"));
+		tog = switchBoard.QToggle;
 
 		
 		/* This is the down track */
