@@ -38,11 +38,11 @@ public class MoveBlocksE : MonoBehaviour {
 			stop = 1;
 		}
 
-		if(!((GetComponent(typeof(Transform)) as Transform).localPosition.x <= OUTX) && Open == 1)
+		if(!(transform.localPosition.x <= OUTX) && Open == 1)
 			transform.Translate((float)(-speed * Time.deltaTime), 0, 0);
 		
 
-		if(!((GetComponent(typeof(Transform)) as Transform).localPosition.x >= INX) && Close == 1)
+		if(!(transform.localPosition.x >= INX) && Close == 1)
 			transform.Translate((float)(speed * Time.deltaTime), 0, 0);
 	}
 

@@ -19,10 +19,10 @@ public class MoveBlocksR1 : MonoBehaviour {
 		
 		
 		/* Keep these else they do not activate when the onstatecontrollers sense it*/
-		if(!((GetComponent(typeof(Transform)) as Transform).localPosition.x <= OUTX) && Open == 1)
+		if(!(transform.localPosition.x <= OUTX) && Open == 1)
 			transform.Translate(-0.5f * Time.deltaTime, 0, 0);
 		
-		if(!((GetComponent(typeof(Transform)) as Transform).localPosition.x >= INX) && Close == 1)
+		if(!(transform.localPosition.x >= INX) && Close == 1)
 			transform.Translate(0.5f * Time.deltaTime, 0, 0);
 	}
 	
