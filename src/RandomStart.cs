@@ -14,21 +14,20 @@ public class RandomStart : MonoBehaviour
     public virtual void Update()
     {
         if(randomnumber ==1)
-        {   float z= -1;
+        {
             Vector3 temp = one.transform.localPosition;
-            temp.z=z;
+            temp.z = -1;
             one.transform.localPosition = temp;
         }
         else if(randomnumber == 2)
-        {  float z= -1;
+        {
             Vector3 temp = two.transform.localPosition;
-            temp.z=z;
+            temp.z = -1;
             two.transform.localPosition = temp;
         }else if (randomnumber > 2)
         {
-            float z= -1;
             Vector3 temp = three.transform.localPosition;
-            temp.z=z;
+            temp.z = -1;
             three.transform.localPosition = temp;
         }
     }

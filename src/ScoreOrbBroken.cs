@@ -17,7 +17,7 @@ public class ScoreOrbBroken : MonoBehaviour
     public virtual void on()
     {
         Destroy(des);
-        GameObject newOrb = Instantiate(NextOrb, pos.transform.position, pos.transform.rotation) as GameObject;
+        Instantiate(NextOrb, pos.transform.position, pos.transform.rotation);
     }
 
 	public virtual void Main()

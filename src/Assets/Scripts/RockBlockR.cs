@@ -17,7 +17,7 @@ public class RockBlockR : MonoBehaviour {
 			Break = Break - 1;
 		
 		if(Break <= 0){
-			GameObject dust2 = Instantiate(dust, transform.position, transform.rotation) as GameObject;
+			Instantiate(dust, transform.position, transform.rotation);
 			Object.Destroy(gameObject);
 			
 			
