@@ -19,9 +19,9 @@ public class Score1 : MonoBehaviour
 	}
 
 	
-	public virtual void AddPoints( int a )
+	public virtual void AddPoints( int points )
 	{
-		Score = Score + a;
+		Score = Score + points;
 	}
 
 	

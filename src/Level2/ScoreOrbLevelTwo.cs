@@ -11,15 +11,15 @@ public class ScoreOrbLevelTwo : MonoBehaviour
 	
 	public virtual void OnTriggerEnter( Collider col )
 	{
-		if ( (ScoreOrbsWorking)col.GetComponent( typeof( ScoreOrbsWorking ) ) != null )
+		if ( col.GetComponent( typeof( ScoreOrbsWorking ) ) != null )
 		{
-			ScoreOrbsWorking ScoreOrbsWorking = (ScoreOrbsWorking)col.GetComponent( typeof( ScoreOrbsWorking ) );
-			ScoreOrbsWorking.on();
+			ScoreOrbsWorking workingOrb = (ScoreOrbsWorking)col.GetComponent( typeof( ScoreOrbsWorking ) );
+			workingOrb.on();
 		}
-		if ( (ScoreOrbBroken)col.GetComponent( typeof( ScoreOrbBroken ) ) != null )
+		if ( col.GetComponent( typeof( ScoreOrbBroken ) ) != null )
 		{
-			ScoreOrbBroken ScoreOrbBroken = (ScoreOrbBroken)col.GetComponent( typeof( ScoreOrbBroken ) );
-			ScoreOrbBroken.on();
+			ScoreOrbBroken brokenOrb = (ScoreOrbBroken)col.GetComponent( typeof( ScoreOrbBroken ) );
+			brokenOrb.on();
 		}
 	}
 	

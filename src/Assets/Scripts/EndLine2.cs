@@ -12,9 +12,9 @@ public class EndLine2 : MonoBehaviour {
 
 	public virtual void  OnTriggerEnter (Collider col){
 		
-		Endlevel2 a =  (Endlevel2) col.GetComponent(typeof(Endlevel2));
+		Endlevel2 endLevel = (Endlevel2) col.GetComponent(typeof(Endlevel2));
 
-			a.end();
+			endLevel.end();
 
 	}
 

@@ -16,12 +16,12 @@ public class Endlevel2 : MonoBehaviour {
 	
 	public virtual void  Update (){
 		
-		Score1 a = (Score1) core.GetComponent(typeof(Score1));
+		Score1 scoreScript = (Score1) core.GetComponent(typeof(Score1));
 		
 			if(on == 1)
 				Application.LoadLevel(GoTo);
 		
-			else if  (a.Score >= Objective)
+			else if  (scoreScript.Score >= Objective)
 				Application.LoadLevel(GoTo + 1);
 
 	}

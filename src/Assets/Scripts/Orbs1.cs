@@ -13,11 +13,11 @@ public class Orbs1 : MonoBehaviour {
 
 	public virtual void  OnTriggerEnter (Collider col){
 		
-		EndLine1 a =  (EndLine1) col.GetComponent(typeof(EndLine1));
+		EndLine1 endLine = (EndLine1) col.GetComponent(typeof(EndLine1));
 		if (side == 1){
-			a.rightHit();
+			endLine.rightHit();
 		}else if(side == 0){
-			a.leftHit();
+			endLine.leftHit();
 		}
 	}
 
