@@ -11,9 +11,9 @@ public class NegativeEnd : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider col)
 	{
-		if (((NegativeOrb)(col.GetComponent(typeof(NegativeOrb))))!=null)
+		if (col.GetComponent(typeof(NegativeOrb)) != null)
 		{
-			NegativeOrb negativeOrb = ((NegativeOrb)(col.GetComponent(typeof(NegativeOrb))));
+			NegativeOrb negativeOrb = (NegativeOrb)col.GetComponent(typeof(NegativeOrb));
 			LevelFiveData levelFiveData = (LevelFiveData)Score.GetComponent(typeof(LevelFiveData));
 			levelFiveData.UpNegative();
 			negativeOrb.Reposition();

@@ -11,9 +11,9 @@ public class PositiveEnd : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider col)
 	{
-		if (((PositiveOrb)(col.GetComponent(typeof(PositiveOrb))))!=null)
+		if (col.GetComponent(typeof(PositiveOrb)) != null)
 		{
-			PositiveOrb positiveOrb = ((PositiveOrb)(col.GetComponent(typeof(PositiveOrb))));
+			PositiveOrb positiveOrb = (PositiveOrb)col.GetComponent(typeof(PositiveOrb));
 			LevelFiveData levelFiveData = (LevelFiveData)Score.GetComponent(typeof(LevelFiveData));
 			levelFiveData.UpPositive();
 			positiveOrb.Reposition();

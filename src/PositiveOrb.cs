@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class PositiveOrb : MonoBehaviour
 {
-	public UnityEngine.Transform pos;
+	public Transform pos;
 
 	public virtual void Update()
 	{
