@@ -1,8 +1,8 @@
 using System;
 using UnityEngine;
 
-[Serializable()]
-[ExecuteInEditMode()]
+[Serializable]
+[ExecuteInEditMode]
 public class Score1 : MonoBehaviour
 {
 	public int Score = 0;

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-[Serializable()]
+[Serializable]
 public class ScoreOrbsWorking : MonoBehaviour
 {
 	public int points = 1;

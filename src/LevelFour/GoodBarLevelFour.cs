@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-[Serializable()]
+[Serializable]
 public class GoodBarLevelFour : MonoBehaviour
 {
 	public GameObject prog = null;

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-[Serializable()]
+[Serializable]
 public class GoodOrbsLevelFour : MonoBehaviour
 {
 	public virtual void Update()

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-[Serializable()]
+[Serializable]
 public class BadOrbsLevelThree : MonoBehaviour
 {
 	public virtual void Update()

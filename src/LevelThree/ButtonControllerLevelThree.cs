@@ -1,8 +1,8 @@
 using System;
 using UnityEngine;
 
-[Serializable()]
-[ExecuteInEditMode()]
+[Serializable]
+[ExecuteInEditMode]
 public class ButtonControllerLevelThree : MonoBehaviour
 {
 	public Vector2 QbuttonPos;

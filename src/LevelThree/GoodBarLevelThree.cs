@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-[Serializable()]
+[Serializable]
 public class GoodBarLevelThree : MonoBehaviour
 {
 	public GameObject prog;

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-[Serializable()]
+[Serializable]
 public class GoodOrbsLevelThree : MonoBehaviour
 {
 	public virtual void Update()

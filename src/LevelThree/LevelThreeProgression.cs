@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-[Serializable()]
+[Serializable]
 public class LevelThreeProgression : MonoBehaviour
 {
 	public int win = 0;
